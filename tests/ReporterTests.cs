@@ -94,8 +94,7 @@ namespace ir.melbeza.kiosk.Reporter.Tests
         {
             Reporter reporter = new Reporter("Test Printer");
             reporter.rootPath = Path.GetTempPath();
-            string receipt = "";
-            Assert.Throws<FileNotFoundException>(() => receipt = Print(r => r.BalanceReport(Balance(), "0"), reporter));
+            string receipt = Print(r => Assert.Throws<FileNotFoundException>(() => r.BalanceReport(Balance(), "0")), reporter);
             Assert.Equal("", receipt);
         }
 
