@@ -104,37 +104,37 @@ namespace ir.melbeza.kiosk.Reporter
         /// Uses the same three-segment layout as oldBalanceReport; an unknown response code prints
         /// the header and body with no result segment.
         /// </summary>
-        public void SaleReport(SaleInfo balance, string responseCode)
+        public void SaleReport(SaleInfo sale, string responseCode)
         {
 
             reportImp.Load(rootPath + @"\SaleReport_Segment1_Header.mrt");
-            reportImp.RegData("SaleReport", balance);
+            reportImp.RegData("SaleReport", sale);
             reportImp.Render();
             reportImp.Print(false);
 
             reportImp.Load(rootPath + @"\SaleReport_Segment2.mrt");
-            reportImp.RegData("SaleReport", balance);
+            reportImp.RegData("SaleReport", sale);
             reportImp.Render();
             reportImp.Print(false);
 
             if (responseCode == "00") //بانک پرداخت موفق گزارش داده است
             {
                 reportImp.Load(rootPath + @"\SaleReport_Segment3_00.mrt");
-                reportImp.RegData("SaleReport", balance);
+                reportImp.RegData("SaleReport", sale);
                 reportImp.Render();
                 reportImp.Print(false);
             }
             else if (responseCode == "55")
             {
                 reportImp.Load(rootPath + @"\SaleReport_Segment3_55.mrt");
-                reportImp.RegData("SaleReport", balance);
+                reportImp.RegData("SaleReport", sale);
                 reportImp.Render();
                 reportImp.Print(false);
             }
             else if (responseCode == "51") //موجودی ناکافی
             {
                 reportImp.Load(rootPath + @"\SaleReport_Segment3_51.mrt");
-                reportImp.RegData("SaleReport", balance);
+                reportImp.RegData("SaleReport", sale);
                 reportImp.Render();
                 reportImp.Print(false);
             }
@@ -143,21 +143,21 @@ namespace ir.melbeza.kiosk.Reporter
         /// As in BalanceReport, only the exact string "0" picks SaleReport.mrt; every other code
         /// prints SaleReport2.mrt.
         /// </summary>
-        public void SaleReport2(SaleInfo balance, string responseCode)
+        public void SaleReport2(SaleInfo sale, string responseCode)
         {
            
 
             if (responseCode == "0")
             {
                 reportImp.Load(rootPath + @"\SaleReport.mrt");
-                reportImp.RegData("SaleReport", balance);
+                reportImp.RegData("SaleReport", sale);
                 reportImp.Render();
                 reportImp.Print(false);
             }
             else
             {
                 reportImp.Load(rootPath + @"\SaleReport2.mrt");
-                reportImp.RegData("SaleReport", balance);
+                reportImp.RegData("SaleReport", sale);
                 reportImp.Render();
                 reportImp.Print(false);
             }
